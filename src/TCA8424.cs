@@ -451,10 +451,8 @@ namespace WindowsFormsApplication1
                                 // sends 11 bytes.
                                 serialPort1.Write(Serial_Buffer_Ex, 0, (Byte + 1));
                             }
-                            // Byte is unsigned, so subtracting 64 from a remainder below 64 wraps
-                            // to a large value instead of reaching zero. The loop then keeps
-                            // sending packets as long as the board answers with 0xED.
-                            Byte -= 64;
+                            // Byte is unsigned, so a remainder below 64 is taken down to zero, not past it
+                            Byte -= Math.Min(Byte, (ushort)64);
                             something2 = false;
                         }
                         else
@@ -465,13 +463,11 @@ namespace WindowsFormsApplication1
                             }
                             else
                             {
-                                // At this point something1 already points past the previous data,
-                                // so Byte + 1 sends one byte beyond the remainder. For example,
-                                // with 512 bytes the offsets run 65, 129, … 449, and each 64-byte
-                                // write ends at index 512.
-                                serialPort1.Write(Serial_Buffer_Ex, something1, (Byte + 1));
+                                // something1 points past the previous data and later packets carry
+                                // no marker, so the last packet is the Byte remaining bytes alone.
+                                serialPort1.Write(Serial_Buffer_Ex, something1, Byte);
                             }
-                            Byte -= 64;
+                            Byte -= Math.Min(Byte, (ushort)64);
                             something1 += 64;
                         }
                         //keep waiting until MSP sends back handshake (first byte)
