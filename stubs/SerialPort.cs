@@ -13,7 +13,6 @@ namespace System.IO.Ports
     public class SerialPort : Component
     {
         const string BoardPort = "COM1";
-        const byte Nack = 0xF0;                             // the board's answer when no chip answers
         static readonly byte[] ChipCommands = { 0x04, 0x08, 0x10, 0x20, 0x40, 0x44, 0x80 };  // relayed over I2C
 
         readonly Queue<byte> input = new Queue<byte>();     // bytes the board sent that wait to be read
@@ -26,7 +25,7 @@ namespace System.IO.Ports
         byte leds;                                          // LED bits 0..3 of the output report
         bool resetReportPending;                            // the chip has a reset report to give
         readonly List<byte> command = new List<byte>();     // bytes of the command taken so far
-        int programStart, programTotal, programTaken;       // OTP programming: marker + data bytes
+        int programStart, programTaken;                     // OTP programming: marker + data bytes taken
         byte[] programData;
 
         public SerialPort(IContainer container)
@@ -148,6 +147,13 @@ namespace System.IO.Ports
             return (address & 0xFE) == 0x76;
         }
 
+        // No chip answered at the address: the board answers F0
+        void AnswerNack()
+        {
+            Console.WriteLine("board: I2C NACK at 0x" + address.ToString("X2"));
+            Answer(0xF0);
+        }
+
         // The board takes one byte from the serial line
         void Take(byte b)
         {
@@ -174,17 +180,16 @@ namespace System.IO.Ports
             else if (c[0] == 0x11)
             {
                 programStart = c[1] | (c[2] << 8);
-                programData = new byte[c[3] | (c[4] << 8)];
-                programTotal = programData.Length + 1;
-                programTaken = 0;
-                if (programData.Length == 0)
+                int count = c[3] | (c[4] << 8);
+                if (count == 0)
                 {
-                    programData = null;
                     Console.WriteLine("board: OTP 0 bytes programmed at 0x" + programStart.ToString("X3"));
                     Answer(0xA0);
+                    return;
                 }
-                else
-                    Answer(0xED);
+                programData = new byte[count];
+                programTaken = 0;
+                Answer(0xED);
             }
             else if (Array.IndexOf(ChipCommands, c[0]) < 0)
             {
@@ -192,8 +197,7 @@ namespace System.IO.Ports
             }
             else if (!ChipAnswers())
             {
-                Console.WriteLine("board: I2C NACK at 0x" + address.ToString("X2"));
-                Answer(Nack);
+                AnswerNack();
             }
             else if (c[0] == 0x04)
             {
@@ -238,7 +242,7 @@ namespace System.IO.Ports
             if (programTaken > 0)
                 programData[programTaken - 1] = b;
             programTaken++;
-            if (programTaken < programTotal)
+            if (programTaken <= programData.Length)
             {
                 if (programTaken > 1 && (programTaken - 1) % 64 == 0)
                     Answer(0xED);
@@ -248,8 +252,7 @@ namespace System.IO.Ports
             programData = null;
             if (!ChipAnswers())
             {
-                Console.WriteLine("board: I2C NACK at 0x" + address.ToString("X2"));
-                Answer(Nack);
+                AnswerNack();
                 return;
             }
             Array.Copy(data, 0, otp, programStart, data.Length);
