@@ -426,12 +426,13 @@ namespace WindowsFormsApplication1
                     {
                         MessageBox.Show("Error Occurred trying to send handshake");
                     }
-                    //keep waiting until MSP sends back handshake (first byte)
-                    while (serialPort1.BytesToRead < 1) ;
+                    //keep waiting until MSP sends back handshake (first byte), for at most 5 seconds
+                    DateTime giveUp = DateTime.Now.AddSeconds(5);
+                    while ((serialPort1.BytesToRead < 1) && (DateTime.Now < giveUp)) ;
                     ushort something1 = 65;
                     bool something2 = true;
                     //Every iteration send one packet, decrement for every packet sent for how many total bytes 
-                    while ((Byte > 0) && (serialPort1.ReadByte() == 0xED))//check if 0xED was received to signal another packet
+                    while ((Byte > 0) && (serialPort1.BytesToRead > 0) && (serialPort1.ReadByte() == 0xED))//check if 0xED was received to signal another packet
                     {
 
                         if (something2 == true)
@@ -470,8 +471,9 @@ namespace WindowsFormsApplication1
                             Byte -= Math.Min(Byte, (ushort)64);
                             something1 += 64;
                         }
-                        //keep waiting until MSP sends back handshake (first byte)
-                        while (serialPort1.BytesToRead < 1);
+                        //keep waiting until MSP sends back handshake (first byte), for at most 5 seconds
+                        giveUp = DateTime.Now.AddSeconds(5);
+                        while ((serialPort1.BytesToRead < 1) && (DateTime.Now < giveUp));
                     }
 
                     serialPort1.DataReceived += new System.IO.Ports.SerialDataReceivedEventHandler(serialPort1_DataReceived);    //re-enable event listener 

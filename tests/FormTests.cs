@@ -270,6 +270,25 @@ namespace WindowsFormsApplication1.Tests
             Assert.DoesNotContain("unknown command", board.ToString());
         }
 
+        [Fact]
+        public void ProgramOtpGivesUpWhenTheBoardDoesNotAnswer()
+        {
+            SelectPort();
+            LoadOtp(HexLines(256, 1));
+            Control<TextBox>("StartAddress").Text = "100";
+            Control<TextBox>("Num_Bytes").Text = "256";
+            // A lone 02 leaves the board waiting for an I2C address: it takes the handshake's 11 for
+            // it and 00 01 00 01 for unknown commands, so the handshake is never answered
+            object serialPort = Control<object>("serialPort1");
+            serialPort.GetType().GetMethod("Write").Invoke(serialPort, new object[] { new byte[] { 0x02 }, 0, 1 });
+            Click("ProgramOTP");
+            Assert.Empty(messages);
+
+            Click("Read_OTP");
+            WaitFor(() => messages.Count > 0);
+            Assert.Equal(new[] { "I2C NACK was received" }, messages);
+        }
+
         [Theory]
         [InlineData("", null, "Please Enter valid OTP Programming Start Address")]
         [InlineData("1F0", null, "Invalid combination of start address and bytes to be programmed")]
