@@ -14,7 +14,7 @@ namespace WindowsFormsApplication1
         String[] COMPort;                               // Define a variable to hold the port names
         byte[] Serialbuffer = new byte[5];              // Allocate a buffer to send data
         bool handshake = false;                         // Boolean to ensure If when programming the device is ready
-        bool something = true;                          // Check for when certain UI text boxes are called for the first time
+        bool first_line = true;                         // Check for when certain UI text boxes are called for the first time
         bool first_time = true;                         // Check for when certain UI text boxes are called for the first time
         List<string> parsedData = new List<string>();   // Allocate list to transfer text file to string
 
@@ -44,7 +44,7 @@ namespace WindowsFormsApplication1
             OpenFileDialog.Filter = "csv files (*.csv)|*.csv|All files (*.*)|*.*";
             OpenFileDialog.FilterIndex = 0;
             OpenFileDialog.RestoreDirectory = true;
-            something = true;                                   //bool for entering new lines into string
+            first_line = true;                                  //bool for entering new lines into string
 
             // If file is successfully opened
             if (OpenFileDialog.ShowDialog() == DialogResult.OK)
@@ -65,7 +65,7 @@ namespace WindowsFormsApplication1
                             parsedData.Add(variable);
 
                             // input string into the String variable to ensure correct programming
-                            if (something == false)
+                            if (first_line == false)
                             {  //Concatonate new line data    
                                 // Lines are joined with "\n" and no trailing newline.
                                 // button1_Click splits on that same character, so a final empty
@@ -75,7 +75,7 @@ namespace WindowsFormsApplication1
                             else
                             {   //add first line of contents                        
                                 Loaded_OTP.Text = variable;
-                                something = false;
+                                first_line = false;
                             }
                         }
                         
@@ -342,37 +342,37 @@ namespace WindowsFormsApplication1
             {
 
                 //check if star address and number of bytes are valid inputs
-                ushort x = 0;
-                ushort Byte = 512;
-                bool y = true;
+                ushort start_address = 0;
+                ushort bytes_left = 512;
+                bool valid = true;
 
                 try
                 {
                     // The start address is parsed as hex, while the byte count below is parsed as
                     // decimal. For example, "100" means address 256 but a count of 100.
-                    x = Convert.ToUInt16(StartAddress.Text, 16);
+                    start_address = Convert.ToUInt16(StartAddress.Text, 16);
                 }
                 catch
                 {
-                    y = false;
+                    valid = false;
                     MessageBox.Show("Please Enter valid OTP Programming Start Address");
                 }
 
 
                 try
                 {
-                    Byte = Convert.ToUInt16(Num_Bytes.Text);
+                    bytes_left = Convert.ToUInt16(Num_Bytes.Text);
                 }
                 catch
                 {
-                    y = false;
+                    valid = false;
                     MessageBox.Show("Invalid Number of Bytes contents");
                 }
 
                 //Check if the start address + num_bytes exceeds the highest address 512
-                if (((Byte + x) > 512))
+                if (((bytes_left + start_address) > 512))
                 { 
-                    y = false;
+                    valid = false;
                     MessageBox.Show("Invalid combination of start address and bytes to be programmed");
                 }
 
@@ -386,19 +386,19 @@ namespace WindowsFormsApplication1
                         // index 1, after the index 0 marker. A file with more than 512 lines
                         // overruns Serial_Buffer_Ex, and that exception is caught here and
                         // reported as invalid content. A blank line also fails to parse and clears
-                        // y.
+                        // valid.
                         Serial_Buffer_Ex[i] = Convert.ToByte(substring, 16);
                         i = i + 1;
                     }
                     catch
                     {
-                        y = false;
+                        valid = false;
                         MessageBox.Show("Please input Valid OTP Contents to be Programmed");
                     }
                 }
 
                 //Send data to OTP
-                if (y == true)
+                if (valid == true)
                 {
 
                     // The programming loop below reads the 0xED acknowledgements itself with
@@ -411,11 +411,11 @@ namespace WindowsFormsApplication1
                     //Put into Program mode
                     Serialbuffer[0] = 0x11;
                     // The start address and byte count are sent little-endian, low byte first. For
-                    // example, x = 0x0120 becomes 0x20, 0x01, and Byte = 512 becomes 0x00, 0x02.
-                    Serialbuffer[1] = (byte)(x&0xFF);
-                    Serialbuffer[2] = (byte)(x>>8);
-                    Serialbuffer[3] = (byte)(Byte & 0xFF);
-                    Serialbuffer[4] = (byte)(Byte >> 8);
+                    // example, start_address = 0x0120 becomes 0x20, 0x01, and bytes_left = 512 becomes 0x00, 0x02.
+                    Serialbuffer[1] = (byte)(start_address&0xFF);
+                    Serialbuffer[2] = (byte)(start_address>>8);
+                    Serialbuffer[3] = (byte)(bytes_left & 0xFF);
+                    Serialbuffer[4] = (byte)(bytes_left >> 8);
 
                     //Send Serial Port Commands
                     try
@@ -429,47 +429,47 @@ namespace WindowsFormsApplication1
                     //keep waiting until MSP sends back handshake (first byte), for at most 5 seconds
                     DateTime giveUp = DateTime.Now.AddSeconds(5);
                     while ((serialPort1.BytesToRead < 1) && (DateTime.Now < giveUp)) ;
-                    ushort something1 = 65;
-                    bool something2 = true;
+                    ushort packet_offset = 65;
+                    bool first_packet = true;
                     //Every iteration send one packet, decrement for every packet sent for how many total bytes 
-                    while ((Byte > 0) && (serialPort1.BytesToRead > 0) && (serialPort1.ReadByte() == 0xED))//check if 0xED was received to signal another packet
+                    while ((bytes_left > 0) && (serialPort1.BytesToRead > 0) && (serialPort1.ReadByte() == 0xED))//check if 0xED was received to signal another packet
                     {
 
-                        if (something2 == true)
+                        if (first_packet == true)
                         {
-                            if (Byte > 63)
+                            if (bytes_left > 63)
                             {
                                 // The first packet is the marker at index 0 plus 64 data bytes, 65
                                 // bytes in total. Later packets are 64 bytes each, starting at
                                 // offset 65, 129, 193 and so on.
                                 serialPort1.Write(Serial_Buffer_Ex, 0, 65);
-                                something1 = 65;
+                                packet_offset = 65;
                             }
                             else
                             {
-                                // With a first packet of at most 63 bytes, Byte + 1 sends the
-                                // marker plus exactly Byte data bytes. For example, Byte = 10
+                                // With a first packet of at most 63 bytes, bytes_left + 1 sends the
+                                // marker plus exactly bytes_left data bytes. For example, bytes_left = 10
                                 // sends 11 bytes.
-                                serialPort1.Write(Serial_Buffer_Ex, 0, (Byte + 1));
+                                serialPort1.Write(Serial_Buffer_Ex, 0, (bytes_left + 1));
                             }
-                            // Byte is unsigned, so a remainder below 64 is taken down to zero, not past it
-                            Byte -= Math.Min(Byte, (ushort)64);
-                            something2 = false;
+                            // bytes_left is unsigned, so a remainder below 64 is taken down to zero, not past it
+                            bytes_left -= Math.Min(bytes_left, (ushort)64);
+                            first_packet = false;
                         }
                         else
                         {
-                            if (Byte > 63)
+                            if (bytes_left > 63)
                             {
-                                serialPort1.Write(Serial_Buffer_Ex, something1, 64);
+                                serialPort1.Write(Serial_Buffer_Ex, packet_offset, 64);
                             }
                             else
                             {
-                                // something1 points past the previous data and later packets carry
-                                // no marker, so the last packet is the Byte remaining bytes alone.
-                                serialPort1.Write(Serial_Buffer_Ex, something1, Byte);
+                                // packet_offset points past the previous data and later packets carry
+                                // no marker, so the last packet is the bytes_left remaining bytes alone.
+                                serialPort1.Write(Serial_Buffer_Ex, packet_offset, bytes_left);
                             }
-                            Byte -= Math.Min(Byte, (ushort)64);
-                            something1 += 64;
+                            bytes_left -= Math.Min(bytes_left, (ushort)64);
+                            packet_offset += 64;
                         }
                         //keep waiting until MSP sends back handshake (first byte), for at most 5 seconds
                         giveUp = DateTime.Now.AddSeconds(5);
@@ -632,7 +632,7 @@ namespace WindowsFormsApplication1
         private void button9_Click(object sender, EventArgs e)
         {
             //Set I2C Address 
-            Boolean x = true;
+            Boolean valid = true;
 
             //Checks if an entry has been made in the text field and that it is a valid entry
             try
@@ -646,14 +646,14 @@ namespace WindowsFormsApplication1
             catch
             {
                 MessageBox.Show("Invalid format or missing entry");
-                x = false;
+                valid = false;
             }
 
             //Send Serial Port Commands
             Serialbuffer[0] = 0x02; 
 
             //Check to ensure correct type of data was entered into the text box
-            if (x == true)
+            if (valid == true)
             {
 
                 try
