@@ -71,7 +71,7 @@ namespace WindowsFormsApplication1
             this.ProgramOTP.TabIndex = 15;
             this.ProgramOTP.Text = "Program OTP";
             this.ProgramOTP.UseVisualStyleBackColor = false;
-            this.ProgramOTP.Click += new System.EventHandler(this.button1_Click);
+            this.ProgramOTP.Click += new System.EventHandler(this.ProgramOTP_Click);
             // Load_OTP
             this.Load_OTP.FlatAppearance.MouseDownBackColor = System.Drawing.Color.Green;
             this.Load_OTP.FlatAppearance.MouseOverBackColor = System.Drawing.Color.White;
@@ -82,14 +82,14 @@ namespace WindowsFormsApplication1
             this.Load_OTP.TabIndex = 50;
             this.Load_OTP.Text = "Load OTP";
             this.Load_OTP.UseVisualStyleBackColor = true;
-            this.Load_OTP.Click += new System.EventHandler(this.button2_Click);
+            this.Load_OTP.Click += new System.EventHandler(this.Load_OTP_Click);
             // Loaded_OTP
             this.Loaded_OTP.Location = new System.Drawing.Point(297, 37);
             this.Loaded_OTP.Name = "Loaded_OTP";
             this.Loaded_OTP.Size = new System.Drawing.Size(107, 297);
             this.Loaded_OTP.TabIndex = 6;
             this.Loaded_OTP.Text = "";
-            this.Loaded_OTP.TextChanged += new System.EventHandler(this.richTextBox1_TextChanged);
+            this.Loaded_OTP.TextChanged += new System.EventHandler(this.Loaded_OTP_TextChanged);
             // StartAddress
             this.StartAddress.Location = new System.Drawing.Point(297, 452);
             this.StartAddress.Name = "StartAddress";
@@ -122,8 +122,8 @@ namespace WindowsFormsApplication1
             this.Port_Selection_Box.Name = "Port_Selection_Box";
             this.Port_Selection_Box.Size = new System.Drawing.Size(91, 21);
             this.Port_Selection_Box.TabIndex = 0;
-            this.Port_Selection_Box.DropDown += new System.EventHandler(this.comboBox1_DropDown);
-            this.Port_Selection_Box.SelectedIndexChanged += new System.EventHandler(this.comboBox1_SelectedIndexChanged);
+            this.Port_Selection_Box.DropDown += new System.EventHandler(this.Port_Selection_Box_DropDown);
+            this.Port_Selection_Box.SelectedIndexChanged += new System.EventHandler(this.Port_Selection_Box_SelectedIndexChanged);
             // label4
             this.label4.AutoSize = true;
             this.label4.Location = new System.Drawing.Point(284, 6);
@@ -145,7 +145,7 @@ namespace WindowsFormsApplication1
             this.RESET.TabIndex = 10;
             this.RESET.Text = "Reset";
             this.RESET.UseVisualStyleBackColor = false;
-            this.RESET.Click += new System.EventHandler(this.button3_Click);
+            this.RESET.Click += new System.EventHandler(this.RESET_Click);
             // Read_OTP
             this.Read_OTP.FlatAppearance.MouseDownBackColor = System.Drawing.Color.Green;
             this.Read_OTP.FlatAppearance.MouseOverBackColor = System.Drawing.Color.White;
@@ -156,7 +156,7 @@ namespace WindowsFormsApplication1
             this.Read_OTP.TabIndex = 15;
             this.Read_OTP.Text = "Read OTP";
             this.Read_OTP.UseVisualStyleBackColor = true;
-            this.Read_OTP.Click += new System.EventHandler(this.button4_Click);
+            this.Read_OTP.Click += new System.EventHandler(this.Read_OTP_Click);
             // GetReport
             this.GetReport.BackColor = System.Drawing.Color.LightGreen;
             this.GetReport.DialogResult = System.Windows.Forms.DialogResult.OK;
@@ -171,7 +171,7 @@ namespace WindowsFormsApplication1
             this.GetReport.TabIndex = 11;
             this.GetReport.Text = "Get Report (HID Command)";
             this.GetReport.UseVisualStyleBackColor = false;
-            this.GetReport.Click += new System.EventHandler(this.button5_Click);
+            this.GetReport.Click += new System.EventHandler(this.GetReport_Click);
             // Wake
             this.Wake.BackColor = System.Drawing.Color.LightGreen;
             this.Wake.DialogResult = System.Windows.Forms.DialogResult.OK;
@@ -186,7 +186,7 @@ namespace WindowsFormsApplication1
             this.Wake.TabIndex = 9;
             this.Wake.Text = "Set Power Wake";
             this.Wake.UseVisualStyleBackColor = false;
-            this.Wake.Click += new System.EventHandler(this.button6_Click);
+            this.Wake.Click += new System.EventHandler(this.Wake_Click);
             // Sleep
             this.Sleep.BackColor = System.Drawing.Color.LightGreen;
             this.Sleep.DialogResult = System.Windows.Forms.DialogResult.OK;
@@ -201,7 +201,7 @@ namespace WindowsFormsApplication1
             this.Sleep.TabIndex = 8;
             this.Sleep.Text = "Set Power Sleep";
             this.Sleep.UseVisualStyleBackColor = false;
-            this.Sleep.Click += new System.EventHandler(this.button7_Click);
+            this.Sleep.Click += new System.EventHandler(this.Sleep_Click);
             // Current_OTP
             this.Current_OTP.BackColor = System.Drawing.Color.LightGray;
             this.Current_OTP.Location = new System.Drawing.Point(447, 37);
@@ -210,7 +210,7 @@ namespace WindowsFormsApplication1
             this.Current_OTP.Size = new System.Drawing.Size(107, 297);
             this.Current_OTP.TabIndex = 19;
             this.Current_OTP.Text = "";
-            this.Current_OTP.TextChanged += new System.EventHandler(this.READOTP_TextChanged);
+            this.Current_OTP.TextChanged += new System.EventHandler(this.Current_OTP_TextChanged);
             // label5
             this.label5.AutoSize = true;
             this.label5.Location = new System.Drawing.Point(445, 6);
@@ -232,7 +232,7 @@ namespace WindowsFormsApplication1
             this.SetReport.TabIndex = 7;
             this.SetReport.Text = "SET Report";
             this.SetReport.UseVisualStyleBackColor = false;
-            this.SetReport.Click += new System.EventHandler(this.button8_Click);
+            this.SetReport.Click += new System.EventHandler(this.SetReport_Click);
             // I2C_Input
             this.I2C_Input.Location = new System.Drawing.Point(154, 46);
             this.I2C_Input.Name = "I2C_Input";
@@ -257,7 +257,7 @@ namespace WindowsFormsApplication1
             this.Change_I2C.TabIndex = 2;
             this.Change_I2C.Text = "Change I2C address";
             this.Change_I2C.UseVisualStyleBackColor = true;
-            this.Change_I2C.Click += new System.EventHandler(this.button9_Click);
+            this.Change_I2C.Click += new System.EventHandler(this.Change_I2C_Click);
             // label8
             this.label8.Location = new System.Drawing.Point(151, 30);
             this.label8.Name = "label8";
@@ -288,7 +288,7 @@ namespace WindowsFormsApplication1
             this.ReadReport.TabIndex = 12;
             this.ReadReport.Text = "Read Report";
             this.ReadReport.UseVisualStyleBackColor = true;
-            this.ReadReport.Click += new System.EventHandler(this.button10_Click);
+            this.ReadReport.Click += new System.EventHandler(this.ReadReport_Click);
             // Compare_OTP
             this.Compare_OTP.FlatAppearance.MouseDownBackColor = System.Drawing.Color.Green;
             this.Compare_OTP.FlatAppearance.MouseOverBackColor = System.Drawing.Color.White;
@@ -312,7 +312,7 @@ namespace WindowsFormsApplication1
             this.Match.Size = new System.Drawing.Size(100, 20);
             this.Match.TabIndex = 31;
             this.Match.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            this.Match.Click += new System.EventHandler(this.label9_Click);
+            this.Match.Click += new System.EventHandler(this.Match_Click);
             // LED_0
             this.LED_0.BackColor = System.Drawing.Color.Red;
             this.LED_0.FlatAppearance.BorderColor = System.Drawing.Color.Black;
@@ -441,7 +441,7 @@ namespace WindowsFormsApplication1
             this.Name = "TCA8424";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "TCA8424 Evaluation GUI";
-            this.Load += new System.EventHandler(this.Form1_Load);
+            this.Load += new System.EventHandler(this.TCA8424_Load);
             this.ResumeLayout(false);
             this.PerformLayout();
 

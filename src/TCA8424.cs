@@ -36,7 +36,7 @@ namespace WindowsFormsApplication1
         }
 
         // Button that opens a file, parses the data, and displays it in the Contents to be Programmed Box
-        private void button2_Click(object sender, EventArgs e)
+        private void Load_OTP_Click(object sender, EventArgs e)
         {
             //Opens up window explorer to find csv files used to program OTP
             OpenFileDialog OpenFileDialog = new OpenFileDialog();
@@ -68,7 +68,7 @@ namespace WindowsFormsApplication1
                             if (first_line == false)
                             {  //Concatonate new line data    
                                 // Lines are joined with "\n" and no trailing newline.
-                                // button1_Click splits on that same character, so a final empty
+                                // ProgramOTP_Click splits on that same character, so a final empty
                                 // line in the file becomes an empty entry that fails to parse.
                                 Loaded_OTP.Text = Loaded_OTP.Text + "\n" + variable;
                             }
@@ -89,12 +89,12 @@ namespace WindowsFormsApplication1
 
         }
 
-        private void richTextBox1_TextChanged(object sender, EventArgs e)
+        private void Loaded_OTP_TextChanged(object sender, EventArgs e)
         {
         }
 
         // Updates the port names available when the COM selection combo box is clicked on it
-        private void comboBox1_DropDown(object sender, EventArgs e)
+        private void Port_Selection_Box_DropDown(object sender, EventArgs e)
         {
             COMPort = SerialPort.GetPortNames();
             Port_Selection_Box.Items.Clear();
@@ -102,7 +102,7 @@ namespace WindowsFormsApplication1
         }
  
         // When the COM port is selected, close serial port if currently opened and serially connect to port selected
-        private void comboBox1_SelectedIndexChanged(object sender, EventArgs e)
+        private void Port_Selection_Box_SelectedIndexChanged(object sender, EventArgs e)
         {
             // Close COM port if already open
             try
@@ -230,7 +230,7 @@ namespace WindowsFormsApplication1
             {
                 Current_OTP.Text = "";
                 // The 512 OTP bytes are printed one per line, without a trailing newline. This
-                // matches the line layout that button2_Click builds, so Compare_OTP_Click can
+                // matches the line layout that Load_OTP_Click builds, so Compare_OTP_Click can
                 // match the two texts exactly.
                 for (int i = 1; i < (513); i++)
                 {
@@ -327,7 +327,7 @@ namespace WindowsFormsApplication1
 
 
         // On HID_Command in UI, parse the OTP contents properly and send it to the device (.txt or Text Box)
-        private void button1_Click(object sender, EventArgs e)
+        private void ProgramOTP_Click(object sender, EventArgs e)
         {
             //Serial Bytes to be sent
             byte[] Serial_Buffer_Ex = new byte[513];
@@ -488,7 +488,7 @@ namespace WindowsFormsApplication1
             }
         }
 
-        private void button4_Click(object sender, EventArgs e)
+        private void Read_OTP_Click(object sender, EventArgs e)
         {
             //Send Serial Port Commands
             Serialbuffer[0] = 0x08;
@@ -510,7 +510,7 @@ namespace WindowsFormsApplication1
 
         }
 
-        private void button3_Click(object sender, EventArgs e)
+        private void RESET_Click(object sender, EventArgs e)
         {
             //Send Serial Port Commands
             Serialbuffer[0] = 0x80;
@@ -525,7 +525,7 @@ namespace WindowsFormsApplication1
             }
         }
 
-        private void button5_Click(object sender, EventArgs e)
+        private void GetReport_Click(object sender, EventArgs e)
         {
             //Send Serial Port Commands
             Serialbuffer[0] = 0x40;
@@ -540,7 +540,7 @@ namespace WindowsFormsApplication1
             }
         }
 
-        private void button10_Click(object sender, EventArgs e)
+        private void ReadReport_Click(object sender, EventArgs e)
         {
             //Send Serial Port Commands
             Serialbuffer[0] = 0x44;
@@ -555,7 +555,7 @@ namespace WindowsFormsApplication1
             }
         }
 
-        private void button6_Click(object sender, EventArgs e)
+        private void Wake_Click(object sender, EventArgs e)
         {
             //Send Serial Port Commands
             Serialbuffer[0] = 0x20;
@@ -570,7 +570,7 @@ namespace WindowsFormsApplication1
             }
         }
 
-        private void button7_Click(object sender, EventArgs e)
+        private void Sleep_Click(object sender, EventArgs e)
         {
             //Send Serial Port Commands
             Serialbuffer[0] = 0x10;
@@ -586,7 +586,7 @@ namespace WindowsFormsApplication1
         }
 
         // Sets the LEDs based on the TextBox 0 or 1 for LED Enable or Disable
-        private void button8_Click(object sender, EventArgs e)
+        private void SetReport_Click(object sender, EventArgs e)
         {
 
             // Each LED button shows "1" or "0", and those values map to bits 0..3. For example,
@@ -629,7 +629,7 @@ namespace WindowsFormsApplication1
         {
         }
 
-        private void button9_Click(object sender, EventArgs e)
+        private void Change_I2C_Click(object sender, EventArgs e)
         {
             //Set I2C Address 
             Boolean valid = true;
@@ -688,7 +688,7 @@ namespace WindowsFormsApplication1
 
         }
 
-        private void READOTP_TextChanged(object sender, EventArgs e)
+        private void Current_OTP_TextChanged(object sender, EventArgs e)
         {
         }
 
@@ -714,7 +714,7 @@ namespace WindowsFormsApplication1
         
         }
 
-        private void Form1_Load(object sender, EventArgs e)
+        private void TCA8424_Load(object sender, EventArgs e)
         {
             label3.Focus();
         }
@@ -724,7 +724,7 @@ namespace WindowsFormsApplication1
 
         }
 
-        private void label9_Click(object sender, EventArgs e)
+        private void Match_Click(object sender, EventArgs e)
         {
 
         }
