@@ -59,10 +59,9 @@ namespace WindowsFormsApplication1
                         // Name each line in .csv file
                         while ((line = OTPContents.ReadLine()) != null)
                         {
-                            string variable = line;
                             // parsedData is never cleared, so each load appends to it. Only
                             // Loaded_OTP.Text is used when programming.
-                            parsedData.Add(variable);
+                            parsedData.Add(line);
 
                             // input string into the String variable to ensure correct programming
                             if (first_line == false)
@@ -70,11 +69,11 @@ namespace WindowsFormsApplication1
                                 // Lines are joined with "\n" and no trailing newline.
                                 // ProgramOTP_Click splits on that same character, so a final empty
                                 // line in the file becomes an empty entry that fails to parse.
-                                Loaded_OTP.Text = Loaded_OTP.Text + "\n" + variable;
+                                Loaded_OTP.Text = Loaded_OTP.Text + "\n" + line;
                             }
                             else
                             {   //add first line of contents                        
-                                Loaded_OTP.Text = variable;
+                                Loaded_OTP.Text = line;
                                 first_line = false;
                             }
                         }
@@ -284,7 +283,6 @@ namespace WindowsFormsApplication1
                 //Ensure all bytes are read into serial, if not all bytes are in serial buffer, break until it is
                 //When all bytes are read into serial
                 while(serialPort1.BytesToRead < rec_data[1]){}
-                ;
                 // The length byte rec_data[1] is both the count read here and the loop bound in
                 // UI_update. Its largest value is 255, so with the offset of 2 the read ends at
                 // index 256 at most, inside the 513-byte array.
@@ -295,7 +293,6 @@ namespace WindowsFormsApplication1
             if (rec_data[0] == 0xC0)
             {
                 while (serialPort1.BytesToRead < 512);
-                ;
                 // The 512 OTP bytes land at indexes 1..512, behind the 0xC0 header at index 0.
                 // UI_update reads exactly that range, so this offset and the 513 array size must
                 // change together.
@@ -332,9 +329,7 @@ namespace WindowsFormsApplication1
             //Serial Bytes to be sent
             byte[] Serial_Buffer_Ex = new byte[513];
 
-            String OTP = Loaded_OTP.Text;
-            string str = OTP;
-            String[] substrings = str.Split('\n');
+            String[] substrings = Loaded_OTP.Text.Split('\n');
             int i = 1;
 
             //Check if serial port is opened
@@ -406,7 +401,7 @@ namespace WindowsFormsApplication1
                     // the same bytes and could also discard them.
                     serialPort1.DataReceived -= new System.IO.Ports.SerialDataReceivedEventHandler(serialPort1_DataReceived);    //disable event listener, switching to polling
 
-                    Serial_Buffer_Ex[0] = (byte)0x01; //For echo back debug
+                    Serial_Buffer_Ex[0] = 0x01; //For echo back debug
                     
                     //Put into Program mode
                     Serialbuffer[0] = 0x11;
